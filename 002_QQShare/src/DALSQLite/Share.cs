@@ -19,7 +19,7 @@ namespace QQShare.DALSQLite
         /// The database file sits next to the executable and is resolved once, when the class is
         /// first used.
         /// </summary>
-        private static readonly string dbPath = Path.Combine(Application.StartupPath, "share.db");
+        internal static readonly string dbPath = Path.Combine(Application.StartupPath, "share.db");
         #region 修改一条分享文件的状态信息
         /// <summary>
         /// 修改一条分享文件的状态信息
