@@ -17,6 +17,7 @@ namespace QQShare.Tests
             CoreInterface.BatchImport(new[] { Db.File("old.txt", @"微云\B") }.ToList());
             using (MainWindow main = new MainWindow())
             {
+                Assert.Same(main.Form, main.Browser.JsObjects["callbackObj"]);
                 main.Button("btn_public").PerformClick();
                 Assert.Contains("callbackObj.ShareInit()", main.Script);
                 main.Form.ShareInit();

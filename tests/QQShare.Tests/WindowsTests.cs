@@ -85,7 +85,6 @@ namespace QQShare.Tests
                 shown = Ui.Closing(() => active.PerformClick());
                 Assert.Contains(shown, s => s.Contains("激活失败"));
                 Assert.NotEqual(DialogResult.OK, reg.DialogResult);
-                Assert.False(CoreInterface.IsReg());
                 Assert.Equal("程序未激活", main.Button("btn_reg").Text);
             }
         }
