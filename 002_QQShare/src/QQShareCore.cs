@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.Linq;
 using CefSharp.WinForms;
 using QQShare.DALSQLite;
 using QQShare.Model;
@@ -32,10 +33,7 @@ namespace QQShare
             SQLiteCommand cmd = new SQLiteCommand(cmdText, conn);
             if (commandParameters != null)
             {
-                foreach (SQLiteParameter parameter in commandParameters)
-                {
-                    cmd.Parameters.Add(parameter);
-                }
+                cmd.Parameters.AddRange(commandParameters.ToArray());
             }
             return cmd;
         }
