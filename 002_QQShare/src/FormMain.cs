@@ -351,9 +351,9 @@ namespace QQShare
             List<ShareInfo> newShares = new List<ShareInfo>();
             foreach (var item in list)
             {
-                // Matching is by file name across all of the user's rows, whatever the folder. A
-                // name already recorded anywhere is not imported again.
-                if (allShares.FindIndex(m => m.server_filename == item["server_filename"]) == -1)
+                // Matching is by file name within this folder's rows. A name already recorded
+                // for this folder is not imported again.
+                if (allShares.FindIndex(m => m.server_filename == item["server_filename"] && m.path == dirPath) == -1)
                 {
                     ShareInfo info = new ShareInfo();
                     info.fs_id = string.Empty;

@@ -13,8 +13,8 @@ namespace QQShare.Tests
         public void PublicShare_ImportsNewNamedFiles_AndSavesEachLinkInTurn()
         {
             Db.Empty();
-            // Recorded in another folder: the name alone keeps it from being imported again.
-            CoreInterface.BatchImport(new[] { Db.File("old.txt", @"微云\B") }.ToList());
+            // Recorded in another folder: the same name in this folder is still imported and shared.
+            CoreInterface.BatchImport(new[] { Db.File("b'c.txt", @"微云\B") }.ToList());
             using (MainWindow main = new MainWindow())
             {
                 Assert.Same(main.Form, main.Browser.JsObjects["callbackObj"]);
@@ -22,9 +22,9 @@ namespace QQShare.Tests
                 Assert.Contains("callbackObj.ShareInit()", main.Script);
                 main.Form.ShareInit();
                 Assert.Contains("callbackObj.InitParams", main.Script);
-                main.RunTo("btn_public", @"微云\A", "old.txt", "a.txt", "", "b'c.txt");
+                main.RunTo("btn_public", @"微云\A", "a.txt", "", "b'c.txt");
 
-                Assert.Equal(new[] { "old.txt", "a.txt", "b'c.txt" }, new DALSQLite.Share().GetCurrentUserAllShares("u1").Select(m => m.server_filename));
+                Assert.Equal(new[] { "b'c.txt", "a.txt", "b'c.txt" }, new DALSQLite.Share().GetCurrentUserAllShares("u1").Select(m => m.server_filename));
                 Assert.Contains("'a.txt'", main.Script);
                 main.Form.shareCallBack("https://share.weiyun.com/a");
                 ShareInfo a = Db.Row("a.txt");
@@ -35,7 +35,7 @@ namespace QQShare.Tests
 
                 var shown = Ui.Closing(() => main.Form.shareCallBack("https://share.weiyun.com/b"));
                 Assert.Contains(shown, s => s.Contains("恭喜您，分享完成。"));
-                Assert.Equal(1, Db.Row("b'c.txt").isShare);
+                Assert.Equal(new[] { 0, 1 }, new DALSQLite.Share().GetCurrentUserAllShares("u1").Where(m => m.server_filename == "b'c.txt").Select(m => m.isShare));
             }
         }
 
