@@ -310,9 +310,9 @@ namespace QQShare
             CoreInterface.ExecuteShareInit(wb);
         }
 
-        public void InitParams(object parmas)
+        public void InitParams(object parameters)
         {
-            dynamic data = parmas;
+            dynamic data = parameters;
             UserName = (string)data["userName"];
             dirPath = (string)data["dirPath"];
             // The folder path must contain a backslash. An empty path ends the run before any data

@@ -131,12 +131,12 @@ namespace QQShare.DALSQLite
             strBuilder.Append("select * from shareinfo where 1=1 ");
             if (id > 0)
             {
-                // The same @key parameter is bound once and used for both the file name and the
-                // link, so either may match.
-                strBuilder.Append(" and shareId=@shareId"); list.Add(new SQLiteParameter("@shareId", Convert.ToInt32(id)));
+                strBuilder.Append(" and shareId=@shareId"); list.Add(new SQLiteParameter("@shareId", id));
             }
             if (!string.IsNullOrEmpty(key))
             {
+                // The same @key parameter is bound once and used for both the file name and the
+                // link, so either may match.
                 strBuilder.Append(" and (server_filename like @key or shareUrl like @key)");
                 list.Add(new SQLiteParameter("@key", "%" + key + "%"));
             }
